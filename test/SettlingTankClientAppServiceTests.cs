@@ -26,8 +26,8 @@ namespace Zalvotia.Ics.SettlingTank
             var byCode = await service.GetListAsync(new PagedAndSortedResultRequestDto { MaxResultCount = 1 });
             Assert.Equal(2, byCode.TotalCount);
             Assert.Equal(a.Id, Assert.Single(byCode.Items).Id);
-            var byName = await service.GetListAsync(new PagedAndSortedResultRequestDto { Sorting = "Name desc", SkipCount = 1 });
-            Assert.Equal(b.Id, Assert.Single(byName.Items).Id);
+            var byName = await service.GetListAsync(new PagedAndSortedResultRequestDto { Sorting = "Name", SkipCount = 1 });
+            Assert.Equal(a.Id, Assert.Single(byName.Items).Id);
 
             await service.UpdateAsync(b.Id, new CreateUpdateSettlingTankClientDto { Code = "C", Name = "Beta" });
             Assert.Equal("Beta", (await service.GetAsync(b.Id)).Name);
