@@ -66,20 +66,18 @@ namespace Zalvotia.Ics.SettlingTank.Permissions
             settlingTankRecordPermission.StateCheckers.Add(settlingTankSimpleStateChecker);
 
             // 预警设置权限
-            var settlingTankClientVerificationSettingPermission = group.AddPermission(SettlingTankPermissions.SettlingTankClientAlarmSetting.Default, L("Permission:SettlingTankClientAlarmSetting"),
+            var settlingTankClientAlarmSettingPermission = group.AddPermission(SettlingTankPermissions.SettlingTankClientAlarmSetting.Default, L("Permission:SettlingTankClientAlarmSetting"),
                 MultiTenancySides.Both, true);
-            settlingTankClientVerificationSettingPermission.StateCheckers.Add(settlingTankSimpleStateChecker);
-            // These children use the alarm-setting permission names, even though the variables are
-            // named for verification settings.
-            var settlingTankClientVerificationSettingCreatePermission = settlingTankClientVerificationSettingPermission.AddChild(SettlingTankPermissions.SettlingTankClientAlarmSetting.Create,
+            settlingTankClientAlarmSettingPermission.StateCheckers.Add(settlingTankSimpleStateChecker);
+            var settlingTankClientAlarmSettingCreatePermission = settlingTankClientAlarmSettingPermission.AddChild(SettlingTankPermissions.SettlingTankClientAlarmSetting.Create,
                 L("Permission:Create"), MultiTenancySides.Both, true);
-            settlingTankClientVerificationSettingCreatePermission.StateCheckers.Add(settlingTankSimpleStateChecker);
-            var settlingTankClientVerificationSettingUpdatePermission = settlingTankClientVerificationSettingPermission.AddChild(SettlingTankPermissions.SettlingTankClientAlarmSetting.Update,
+            settlingTankClientAlarmSettingCreatePermission.StateCheckers.Add(settlingTankSimpleStateChecker);
+            var settlingTankClientAlarmSettingUpdatePermission = settlingTankClientAlarmSettingPermission.AddChild(SettlingTankPermissions.SettlingTankClientAlarmSetting.Update,
                 L("Permission:Update"), MultiTenancySides.Both, true);
-            settlingTankClientVerificationSettingUpdatePermission.StateCheckers.Add(settlingTankSimpleStateChecker);
-            var settlingTankClientVerificationSettingDeletePermission = settlingTankClientVerificationSettingPermission.AddChild(SettlingTankPermissions.SettlingTankClientAlarmSetting.Delete,                
+            settlingTankClientAlarmSettingUpdatePermission.StateCheckers.Add(settlingTankSimpleStateChecker);
+            var settlingTankClientAlarmSettingDeletePermission = settlingTankClientAlarmSettingPermission.AddChild(SettlingTankPermissions.SettlingTankClientAlarmSetting.Delete,                
                L("Permission:Delete"), MultiTenancySides.Both, true);
-            settlingTankClientVerificationSettingDeletePermission.StateCheckers.Add(settlingTankSimpleStateChecker);
+            settlingTankClientAlarmSettingDeletePermission.StateCheckers.Add(settlingTankSimpleStateChecker);
 
             // 预警数据权限
             var settlingTankAlertRecordPermission = group.AddPermission(SettlingTankPermissions.SettlingTankAlertRecord.Default, L("Permission:SettlingTankAlertRecord"),
