@@ -4,8 +4,7 @@ using System;
 namespace Zalvotia.Ics.SettlingTank.Clients.Etos
 {
     /// <summary>
-    /// Event payload copying the verification-setting fields; it carries no alarm thresholds
-    /// despite the file name.
+    /// Event payload copying the verification-setting fields.
     /// </summary>
     public class SettlingTankClientVerificationSettingEto
     {
